@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace BelvoRa.Tools
+{
+    /// <summary>
+    /// Orders objects by a property named at construction, for example when sorting a list of
+    /// records by a chosen column.
+    /// </summary>
+    public class GenericComparer : IComparer<Object>
+    {
+        String property = "";
+        public GenericComparer(String property)
+        {
+            this.property = property;
+        }
+
+        public int Compare(object x, object y)
+        {
+            try
+            {
+                PropertyInfo prop = x.GetType().GetProperty(property);
+                // Enums are compared by their names, not their numeric values.
+                if (prop.PropertyType.IsEnum)
+                {
+                    string xV = prop.GetValue(x, null).ToString();
+                    string yV = prop.GetValue(y, null).ToString();
+
+                    return String.Compare(xV, yV);
+                }
+
+                return (prop.GetValue(x, null) as IComparable).CompareTo(prop.GetValue(y, null));
+            }
+            catch
+            {
+                return 0;
+            }
+        }
+    }
+}
