@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using ICSharpCode.TextEditor.Document;
 using BelvoRa.Models;
 using BelvoRa;
-using BelvoRa.Tools.Logging;
+using static BelvoRa.Tools.Logging;
 using BelvoRa.Tools;
 using DevComponents.DotNetBar;
 using WebDav.Client;
