@@ -17,6 +17,11 @@ namespace IxdaRo.Tools
 			this.ApplicationName = ApplicationName;
 			this.ApplicationVersion = ApplicationVersion;
 		}
+
+		protected override void Track(string action, string label, int? value)
+		{
+			TrackingClient.Instance.TrackEvent(ApplicationName, action, label, value);
+		}
 	}
 
 	/// <summary>
@@ -65,7 +70,7 @@ namespace IxdaRo.Tools
 			{
 				// Reads WPF's non-public static DpiX by reflection; the division is integer, so
 				// 192 DPI gives 2 and 144 DPI gives 1.
-				int dpiX = (int)typeof(SystemParameters)
+				int dpiX = (int)Type.GetType("System.Windows.SystemParameters, PresentationFramework, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35")
 					.GetProperty("DpiX", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
 					.GetValue(null, null) / 96;
 
