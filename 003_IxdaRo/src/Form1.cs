@@ -48,12 +48,15 @@ namespace IxdaRo
 			LoadTools(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins"));
 			if (!string.IsNullOrEmpty(DevDir))
 				LoadTools(DevDir);
-			tools.Sort(new GenericComparer("ToolName"));
+			List<ListViewItem> items = new List<ListViewItem>();
 			foreach (IToolPlugin tool in tools)
 			{
 				imageTools.Images.Add(tool.Icon16 ?? new Bitmap(16, 16));
-				listTools.Items.Add(new ListViewItem(tool.ToolName, imageTools.Images.Count - 1) { Tag = tool });
+				items.Add(new ListViewItem(tool.ToolName, imageTools.Images.Count - 1) { Tag = tool });
 			}
+			// The items are all of one type, which GenericComparer needs to read the property.
+			items.Sort(new GenericComparer("Text"));
+			listTools.Items.AddRange(items.ToArray());
 			ShowConnection();
 			TrackingClient.Instance.Session(true);
 		}
