@@ -314,7 +314,7 @@ namespace AccountCreator
     /// sequence: Login is column 0 and CountryID is column 12. Columns after these are read by
     /// header as custom fields.
     /// </summary>
-    public class AccountMap : CsvClassMap<AcctImportRecord>
+    public class AccountMap : ClassMap<AcctImportRecord>
     {
         public AccountMap()
         {

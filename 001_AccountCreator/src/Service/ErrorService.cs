@@ -1,6 +1,6 @@
 using AccountCreator.Models;
 using BelvoRa;
-using BelvoRa.Tools.Logging;
+using static BelvoRa.Tools.Logging;
 using System;
 using System.Text.RegularExpressions;
 

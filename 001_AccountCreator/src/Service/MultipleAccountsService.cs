@@ -1,7 +1,7 @@
 using AccountCreator.Models;
 using CsvHelper;
 using BelvoRa.RNT.SOAP;
-using BelvoRa.Tools.Logging;
+using static BelvoRa.Tools.Logging;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -118,6 +118,7 @@ namespace AccountCreator.Service
                 // The first line is treated as a header. Fixed columns are still read by position
                 // through AccountMap.
                 csvReader.Configuration.HasHeaderRecord = true;
+                csvReader.Configuration.HeaderValidated = null;
 
                 // Cleared only after the file has opened, so a missing file leaves the current
                 // records in place.
@@ -129,10 +130,10 @@ namespace AccountCreator.Service
                         var record = csvReader.GetRecord<AcctImportRecord>();
                         // Any header containing "$" is treated as a custom field, and server
                         // metadata is fetched only when such headers exist.
-                        if (csvReader.FieldHeaders.Where(o => o.Contains('$')).Count() > 0)
+                        if (csvReader.Context.HeaderRecord.Where(o => o.Contains('$')).Count() > 0)
                         {
                             var metaFields = await CustomFieldService.GetAccountMeta();
-                            foreach (var header in csvReader.FieldHeaders.Where(o => o.Contains('$')))
+                            foreach (var header in csvReader.Context.HeaderRecord.Where(o => o.Contains('$')))
                             {
                                 // Headers are trimmed before matching. An unknown header fails
                                 // that row only.
@@ -152,7 +153,7 @@ namespace AccountCreator.Service
                     {
                         // Starts with the reader's row number, then appends any values stored in
                         // the exception's Data.
-                        string summary = csvReader.Row + ": " + ee.Message;
+                        string summary = csvReader.Context.Row + ": " + ee.Message;
                         if (ee.Data != null && ee.Data.Count > 0)
                         {
                             foreach (var newline in ee.Data.Values)
