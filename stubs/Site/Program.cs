@@ -184,9 +184,9 @@ string CreateAccount(XElement account)
         ["Login"] = login, ["Name.First"] = first, ["Name.Last"] = last, ["DisplayName"] = Child(account, "DisplayName")?.Value ?? "",
         ["Profile"] = IdOf(Child(account, "Profile")), ["StaffGroup"] = IdOf(Child(account, "StaffGroup"))
     };
-    var package = Child(account, "CustomFields")?.Elements().Where(e => e.Name.LocalName == "GenericFields").SelectMany(p => Child(Child(Child(p, "DataValue"), "ObjectValue"), "GenericFields") == null
-        ? Enumerable.Empty<XElement>() : Child(Child(p, "DataValue"), "ObjectValue").Elements().Where(e => e.Name.LocalName == "GenericFields")) ?? Enumerable.Empty<XElement>();
-    foreach (XElement field in package)
+    var fields = Child(account, "CustomFields")?.Elements().Where(e => e.Name.LocalName == "GenericFields")
+        .SelectMany(package => Child(Child(package, "DataValue"), "ObjectValue")?.Elements().Where(e => e.Name.LocalName == "GenericFields") ?? Enumerable.Empty<XElement>());
+    foreach (XElement field in fields ?? Enumerable.Empty<XElement>())
     {
         string name = field.Attribute("name")?.Value;
         JsonElement definition = data.GetProperty("accountCustomFields").EnumerateArray().FirstOrDefault(f => f.GetProperty("name").GetString() == name);

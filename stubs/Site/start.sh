@@ -17,7 +17,7 @@ dotnet build -v q -nologo -o bin/site Site.csproj >/dev/null
 nohup dotnet bin/site/Site.dll > site.log 2>&1 &
 echo $! > site.pid
 for _ in $(seq 1 60); do
-  if curl -sk -o /dev/null https://localhost/dav/; then echo "site stand-in: https://localhost (log: stubs/Site/site.log)"; exit 0; fi
+  if curl -s -o /dev/null https://localhost/dav/; then echo "site stand-in: https://localhost (log: stubs/Site/site.log)"; exit 0; fi
   sleep 1
 done
 cat site.log; exit 1
