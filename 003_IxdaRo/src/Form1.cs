@@ -48,15 +48,12 @@ namespace IxdaRo
 			LoadTools(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugins"));
 			if (!string.IsNullOrEmpty(DevDir))
 				LoadTools(DevDir);
-			List<ListViewItem> items = new List<ListViewItem>();
+			tools.Sort(new GenericComparer("ToolName"));
 			foreach (IToolPlugin tool in tools)
 			{
 				imageTools.Images.Add(tool.Icon16 ?? new Bitmap(16, 16));
-				items.Add(new ListViewItem(tool.ToolName, imageTools.Images.Count - 1) { Tag = tool });
+				listTools.Items.Add(new ListViewItem(tool.ToolName, imageTools.Images.Count - 1) { Tag = tool });
 			}
-			// The items are all of one type, which GenericComparer needs to read the property.
-			items.Sort(new GenericComparer("Text"));
-			listTools.Items.AddRange(items.ToArray());
 			ShowConnection();
 			TrackingClient.Instance.Session(true);
 		}

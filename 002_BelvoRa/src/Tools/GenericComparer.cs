@@ -20,17 +20,20 @@ namespace BelvoRa.Tools
         {
             try
             {
+                // Each side's property is read from its own type, so objects of different
+                // classes that share the property can be ordered together.
                 PropertyInfo prop = x.GetType().GetProperty(property);
+                PropertyInfo yProp = y.GetType().GetProperty(property);
                 // Enums are compared by their names, not their numeric values.
                 if (prop.PropertyType.IsEnum)
                 {
                     string xV = prop.GetValue(x, null).ToString();
-                    string yV = prop.GetValue(y, null).ToString();
+                    string yV = yProp.GetValue(y, null).ToString();
 
                     return String.Compare(xV, yV);
                 }
 
-                return (prop.GetValue(x, null) as IComparable).CompareTo(prop.GetValue(y, null));
+                return (prop.GetValue(x, null) as IComparable).CompareTo(yProp.GetValue(y, null));
             }
             catch
             {
