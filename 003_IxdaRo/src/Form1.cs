@@ -167,6 +167,8 @@ namespace IxdaRo
 			ShowConnection();
 			if (!connected && currentTool != null && currentTool.RequiresSoap)
 				ShowTool(null);
+			else if (connected)
+				listTools_SelectedIndexChanged(listTools, EventArgs.Empty);
 		}
 
 		private async void buttonConnect_Click(object sender, EventArgs e)

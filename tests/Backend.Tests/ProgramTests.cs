@@ -55,6 +55,34 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void AToolThatNeedsTheSiteIsRefusedBeforeLoginAndShownOnceTheLoginSucceeds()
+        {
+            Form1 form = Open();
+            try
+            {
+                ListViewItem item = ((ListView)form.Controls.Find("listTools", true)[0]).Items.Cast<ListViewItem>().First(i => i.Text == "PHP Stub Generator");
+                Control workspace = ((IToolPlugin)item.Tag).WorkspaceControl;
+                item.Selected = true;
+                Assert.False(form.Contains(workspace));
+
+                form.Controls.Find("textHost", true)[0].Text = Site.Host;
+                form.Controls.Find("textUser", true)[0].Text = Site.User;
+                form.Controls.Find("textPassword", true)[0].Text = Site.Password;
+                ((Button)form.Controls.Find("buttonConnect", true)[0]).PerformClick();
+                for (int i = 0; i < 100 && !form.Contains(workspace); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+                Assert.True(form.Contains(workspace));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ATrackedActionLogsTheEventBodyWhenLogIsOn()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
