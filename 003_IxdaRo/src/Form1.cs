@@ -20,7 +20,7 @@ namespace IxdaRo
 	{
 		readonly RNTSoap soap = new RNTSoap();
 		readonly List<IToolPlugin> tools = new List<IToolPlugin>();
-		HostSettings settings;
+		HostSettings settings = new HostSettings();
 		IToolPlugin currentTool;
 
 		public Form1()
