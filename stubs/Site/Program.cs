@@ -34,8 +34,7 @@ app.MapPost("/services/soap/connect/soap", async (HttpContext context) =>
 {
     XDocument request = await XDocument.LoadAsync(context.Request.Body, LoadOptions.None, default);
     XElement token = request.Descendants().FirstOrDefault(e => e.Name.LocalName == "UsernameToken");
-    if (token?.Elements().FirstOrDefault(e => e.Name.LocalName == "Username")?.Value != user
-        || token?.Elements().FirstOrDefault(e => e.Name.LocalName == "Password")?.Value != password)
+    if (Child(token, "Username")?.Value != user || Child(token, "Password")?.Value != password)
         return Fault("Access Denied: the user name or password is not valid.");
     XElement operation = request.Root.Element(soapNs + "Body").Elements().First();
     try
@@ -141,17 +140,15 @@ IResult Challenge(HttpContext context)
     return Results.Text("Authorization required", statusCode: 401);
 }
 
-IResult Answer(XElement body)
+IResult Answer(XElement body, int statusCode = 200)
 {
     var envelope = new XElement(soapNs + "Envelope", new XAttribute(XNamespace.Xmlns + "soapenv", soapNs), new XElement(soapNs + "Body", body));
-    return Results.Text(envelope.ToString(SaveOptions.DisableFormatting), "text/xml; charset=utf-8");
+    return Results.Text(envelope.ToString(SaveOptions.DisableFormatting), "text/xml; charset=utf-8", Encoding.UTF8, statusCode);
 }
 
 IResult Fault(string message)
 {
-    var envelope = new XElement(soapNs + "Envelope", new XAttribute(XNamespace.Xmlns + "soapenv", soapNs), new XElement(soapNs + "Body",
-        new XElement(soapNs + "Fault", new XElement("faultcode", "soapenv:Client"), new XElement("faultstring", message))));
-    return Results.Text(envelope.ToString(SaveOptions.DisableFormatting), "text/xml; charset=utf-8", Encoding.UTF8, 500);
+    return Answer(new XElement(soapNs + "Fault", new XElement("faultcode", "soapenv:Client"), new XElement("faultstring", message)), 500);
 }
 
 static XElement Child(XElement parent, string name) => parent?.Elements().FirstOrDefault(e => e.Name.LocalName == name);
