@@ -104,6 +104,11 @@ namespace Backend.Tests
 
             Assert.Equal(12, model.AccountRecord.Password.Length);
             Assert.All(model.AccountRecord.Password, c => Assert.Contains(c, "1234567890#"));
+
+            string kept = model.AccountRecord.Password;
+            model.Settings = new AcctSettings { LowerChars = false, UpperChars = false, Digits = false, Symbols = false };
+            Assert.StartsWith("No characters to build a password from", Assert.Throws<Exception>(() => SingleAccountService.GeneratePassword()).Message);
+            Assert.Equal(kept, model.AccountRecord.Password);
         }
 
         [Fact]

@@ -60,7 +60,14 @@ namespace AccountCreator.Controls
 
         private void GeneratePasswords_Click(object sender, RoutedEventArgs e)
         {
-            MultipleAccountsService.GeneratePasswords();
+            try
+            {
+                MultipleAccountsService.GeneratePasswords();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show($"Failed to generate passwords: {ex.Message}");
+            }
         }
 
         private async void Import_Click(object sender, RoutedEventArgs e)

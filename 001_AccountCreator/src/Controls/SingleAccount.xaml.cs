@@ -49,7 +49,7 @@ namespace AccountCreator.Controls
             }
             catch (Exception ex)
             {
-                MessageBox.Show($"Failed to generate password");
+                MessageBox.Show($"Failed to generate password: {ex.Message}");
             }
         }
         /// <summary>
@@ -116,10 +116,13 @@ namespace AccountCreator.Controls
             Button checkButton = sender as Button;
             checkButton.IsEnabled = false;
             UsernameIsValid = null;
+            string login = CommonData.AccountRecord.Login;
             try
             {
                 var unique = await SingleAccountService.ValidateUsernameUniqueness();
-                UsernameIsValid = unique;
+                // A login edited during the check has already cleared the result; it stays cleared.
+                if (login == CommonData.AccountRecord.Login)
+                    UsernameIsValid = unique;
             }
             catch (Exception ex)
             {

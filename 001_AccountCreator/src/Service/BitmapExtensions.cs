@@ -13,11 +13,18 @@ namespace AccountCreator.Service
         /// </summary>
         internal static ImageSource AsImageSource(this System.Drawing.Bitmap value)
         {
-            return Imaging.CreateBitmapSourceFromHBitmap(
-                value.GetHbitmap(),
+            System.IntPtr handle = value.GetHbitmap();
+            ImageSource source = Imaging.CreateBitmapSourceFromHBitmap(
+                handle,
                 System.IntPtr.Zero,
                 Int32Rect.Empty,
                 BitmapSizeOptions.FromEmptyOptions());
+            // The bitmap source holds its own copy of the pixels, so the GDI handle is released.
+            DeleteObject(handle);
+            return source;
         }
+
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(System.IntPtr hObject);
     }
 }

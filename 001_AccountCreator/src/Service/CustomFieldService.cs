@@ -10,8 +10,8 @@ namespace AccountCreator.Service
     {
         /// <summary>
         /// Lists every account custom field. ns comes from the attribute naming a custom-field
-        /// group, and field from each attribute inside that group. Throws if the Account class is
-        /// absent from the metadata.
+        /// group, and field from each attribute inside that group. Throws if the Account class or its
+        /// custom-fields class is absent from the metadata.
         /// </summary>
         public static async Task<List<SimpleMeta>> GetAccountMeta()
         {
@@ -21,7 +21,7 @@ namespace AccountCreator.Service
             // types in other namespaces are ignored.
             var acctClass = metaObjects.FirstOrDefault(o => o.Name.TypeName == "Account" && o.Name.Namespace.Contains("rightnow.com"));
             var acctCustomFieldClass = metaObjects.FirstOrDefault(o => o.Name.TypeName == "AccountCustomFields" && o.Name.Namespace.Contains("rightnow.com"));
-            if (acctClass == null)
+            if (acctClass == null || acctCustomFieldClass == null)
             {
                 throw new Exception("Failed to find account meta data.");
             }

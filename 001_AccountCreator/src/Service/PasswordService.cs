@@ -29,6 +29,8 @@ namespace AccountCreator.Service
 
             // Added as-is, so characters already in an enabled set become more likely.
             chars += ViewModel.Instance.Settings.ExtraCharacters;
+            if (chars.Length == 0)
+                throw new Exception("No characters to build a password from: enable a character set or give extra characters.");
 
             string password = String.Empty;
             // Characters are drawn independently, so a password may lack some of the enabled sets.
