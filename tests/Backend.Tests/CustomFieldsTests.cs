@@ -22,6 +22,9 @@ namespace Backend.Tests
             Assert.Single(account.CustomFields.GenericFields);
             Assert.Equal("E-2", account.GetCustomField("c$employee_code"));
             Assert.Equal(12, account.GetCustomField("desk"));
+
+            account.SetCustomField("co$budget", 5, DataTypeEnum.INTEGER);
+            Assert.Equal("AccountCustomFieldsco", ((GenericObject)account.CustomFields.GenericFields[1].DataValue.Items[0]).ObjectType.TypeName);
         }
 
         [Fact]

@@ -88,9 +88,9 @@ namespace BelvoRa.Tools
 
             GenericObject cf;
             // Type names follow "<RecordType>CustomFields" for the outer object and that name plus
-            // "c" for the package object. For example, Incident gives IncidentCustomFields and
-            // IncidentCustomFieldsc.
-            String cfContainer = t.Name + "CustomFieldsc"; 
+            // the package name for the package object. For example, Incident and package "c" give
+            // IncidentCustomFields and IncidentCustomFieldsc.
+            String cfContainer = t.Name + "CustomFields" + packageName; 
             String cfType = t.Name + "CustomFields"; 
 
             PropertyInfo cfp;

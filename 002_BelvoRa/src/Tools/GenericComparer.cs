@@ -33,11 +33,12 @@ namespace BelvoRa.Tools
                     return String.Compare(xV, yV);
                 }
 
-                return (prop.GetValue(x, null) as IComparable).CompareTo(yProp.GetValue(y, null));
+                // A null value orders before any other; a value that is not comparable throws.
+                return Comparer<Object>.Default.Compare(prop.GetValue(x, null), yProp.GetValue(y, null));
             }
-            catch
+            catch (Exception ex)
             {
-                return 0;
+                throw new InvalidOperationException("Cannot order by property '" + property + "'", ex);
             }
         }
     }
