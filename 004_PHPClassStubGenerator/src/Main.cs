@@ -144,10 +144,10 @@ namespace PHPClassStubGenerator
             navControl.button_save.Enabled = false;
 
             // Generate a temporary name for our output file
-            string tempPath = System.IO.Path.GetTempFileName();
+            string tempName = System.IO.Path.GetTempFileName();
             // Only the extension changes. The .php path is what gets written, uploaded and deleted
-            // in the finally block.
-            tempPath = Path.ChangeExtension(tempPath, ".php");
+            // in the finally block, with the empty file made under the first name.
+            string tempPath = Path.ChangeExtension(tempName, ".php");
 
             try
             {
@@ -249,6 +249,8 @@ namespace PHPClassStubGenerator
                     Context.Status = ex.Message;
 
                     MessageBoxEx.Show("Failed to execute stub file. Verify that the current user has access to CP dev mode. " + host + "/ci/admin");
+                    // The uploaded generator is removed before returning; a failed delete is caught below.
+                    await Task.Run(() => resorce.Delete());
                     return;
                 }
                 navControl.SetProgress_CrossThread(80);
@@ -308,6 +310,7 @@ namespace PHPClassStubGenerator
                     {
                         File.Delete(tempPath);
                     }
+                    File.Delete(tempName);
                 }
                 catch { }
 
@@ -332,7 +335,7 @@ namespace PHPClassStubGenerator
         /// </summary>
         private async Task<string> GetOutput(string site, string filename, bool cp3)
         {
-            var webClient = new HttpClient(new HttpClientHandler()
+            using var webClient = new HttpClient(new HttpClientHandler()
             {
                 Credentials = this.client.Credentials,
             });
@@ -345,7 +348,7 @@ namespace PHPClassStubGenerator
                 cookieUrl += CP2_COOKIE_PATH;
             }
             //The _must_ be a set_cookie acction sent them on all the admin action. Run it manually as it is hard to pick off the cookie properly.
-            HttpResponseMessage result = await webClient.GetAsync(cookieUrl);
+            using HttpResponseMessage result = await webClient.GetAsync(cookieUrl);
             // Each Set-Cookie value from the set_cookie response becomes a default Cookie header,
             // so the controller request carries it.
             foreach (KeyValuePair<string, IEnumerable<string>> s in result.Headers.Where(o => o.Key == "Set-Cookie"))
@@ -358,7 +361,7 @@ namespace PHPClassStubGenerator
             filename = Path.GetFileNameWithoutExtension(filename);
             string url = site + "/cc/" + filename + "/all";
 
-            HttpResponseMessage response = await webClient.GetAsync(url);
+            using HttpResponseMessage response = await webClient.GetAsync(url);
             string responseText = await response.Content.ReadAsStringAsync();
             
             return responseText;
