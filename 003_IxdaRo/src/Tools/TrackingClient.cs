@@ -98,9 +98,9 @@ namespace IxdaRo.Tools
 
 			try
 			{
-				var client = new HttpClient();
+				using var client = new HttpClient();
 
-				var payload = new HttpRequestMessage(HttpMethod.Post, GOOGLE_COLLECTION_URL);
+				using var payload = new HttpRequestMessage(HttpMethod.Post, GOOGLE_COLLECTION_URL);
 
 				var parameters = new Dictionary<string, string>
 				{
@@ -147,9 +147,9 @@ namespace IxdaRo.Tools
 
 			try
 			{
-				var client = new HttpClient();
+				using var client = new HttpClient();
 
-				var payload = new HttpRequestMessage(HttpMethod.Post, GOOGLE_COLLECTION_URL);
+				using var payload = new HttpRequestMessage(HttpMethod.Post, GOOGLE_COLLECTION_URL);
 
 				var parameters = new Dictionary<string, string>
 				{
@@ -197,9 +197,9 @@ namespace IxdaRo.Tools
 
 			try
 			{
-				var client = new HttpClient();
+				using var client = new HttpClient();
 
-				var payload = new HttpRequestMessage(HttpMethod.Post, GOOGLE_COLLECTION_URL);
+				using var payload = new HttpRequestMessage(HttpMethod.Post, GOOGLE_COLLECTION_URL);
 				var parameters = new Dictionary<string, string>
 				{
 					{"v", "1"},
@@ -254,9 +254,9 @@ namespace IxdaRo.Tools
 
 			try
 			{
-				var client = new HttpClient();
+				using var client = new HttpClient();
 
-				var payload = new HttpRequestMessage(HttpMethod.Post, GOOGLE_COLLECTION_URL);
+				using var payload = new HttpRequestMessage(HttpMethod.Post, GOOGLE_COLLECTION_URL);
 				// Session sends only the client id, the sc start or end flag and the app fields.
 				var parameters = new Dictionary<string, string>
 				{
