@@ -56,7 +56,7 @@ namespace Backend.Tests
             var soap = new RNTSoap();
             Main main = await Generator(soap);
             soap.Disconnect();
-            int logged = System.IO.File.ReadAllText(Logging.Instance.FilePath).Length;
+            int logged = System.IO.File.Exists(Logging.Instance.FilePath) ? System.IO.File.ReadAllText(Logging.Instance.FilePath).Length : 0;
 
             using (new DialogCloser())
                 await GenerateStubs(main);
