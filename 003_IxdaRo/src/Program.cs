@@ -29,20 +29,20 @@ namespace IxdaRo
 				// Assign Command Line Arguments
 				if (args != null)
 				{
-					foreach (var v in args)
+					foreach (var arg in args)
 					{
 						// A limit of 2 keeps any later '=' inside the value, so "devdir=a=b"
 						// yields "a=b".
-						var vv = v.Split(new[] { '=' }, 2);
-						switch (vv?[0])
+						var parts = arg.Split(new[] { '=' }, 2);
+						switch (parts?[0])
 						{
-							case var _ when string.Equals(vv?[0], "devdir", StringComparison.CurrentCultureIgnoreCase):
-								if (vv.Length > 1 && !string.IsNullOrEmpty(vv[1]))
+							case var _ when string.Equals(parts?[0], "devdir", StringComparison.CurrentCultureIgnoreCase):
+								if (parts.Length > 1 && !string.IsNullOrEmpty(parts[1]))
 								{
-									vv[1] = Environment.ExpandEnvironmentVariables(vv[1]);
+									parts[1] = Environment.ExpandEnvironmentVariables(parts[1]);
 									// Environment variables are expanded first, so a relative
 									// result resolves against the current directory.
-									mainForm.DevDir = System.IO.Path.GetFullPath(vv[1]);
+									mainForm.DevDir = System.IO.Path.GetFullPath(parts[1]);
 								}
 								break;
 						}
