@@ -153,7 +153,6 @@ namespace PHPClassStubGenerator
             {
                 navControl.ShowProgress_CrossThread(true);
                 navControl.SetProgress_CrossThread(0);
-                string tempFile = Path.GetFileName(tempPath);
 
                 // Determine our site host
                 string host = "https://" + Context.SOAP.client.Endpoint.Address.Uri.Host;
@@ -362,9 +361,7 @@ namespace PHPClassStubGenerator
             string url = site + "/cc/" + filename + "/all";
 
             using HttpResponseMessage response = await webClient.GetAsync(url);
-            string responseText = await response.Content.ReadAsStringAsync();
-            
-            return responseText;
+            return await response.Content.ReadAsStringAsync();
         }
 
     }

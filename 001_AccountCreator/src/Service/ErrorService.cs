@@ -17,8 +17,7 @@ namespace AccountCreator.Service
         private static string GetMultiLineError(string errorMsg)
         {
             string pattern = @"\d+\|";
-            string result = Regex.Replace(errorMsg, pattern, "\r\n");
-            return result;
+            return Regex.Replace(errorMsg, pattern, "\r\n");
         }
 
         /// <summary>

@@ -45,7 +45,7 @@ namespace BelvoRa.Tools
 
             // The package name match is case-sensitive here, while the field name match below
             // ignores case.
-            GenericField package = cf.GenericFields.FirstOrDefault(o1 => o1.name == packageName) as GenericField;
+            GenericField package = cf.GenericFields.FirstOrDefault(o1 => o1.name == packageName);
             if (package != null && package.DataValue != null && package.DataValue.Items != null && package.DataValue.Items.Length > 0)
             {
                 GenericObject items = package.DataValue.Items[0] as GenericObject;
@@ -133,7 +133,7 @@ namespace BelvoRa.Tools
             if (cf != null && cf.GenericFields != null && cf.GenericFields.Count() > 0)
             {
                 // Unlike the read path, the package name is matched here without regard to case.
-                GenericField pf = cf.GenericFields.FirstOrDefault(o => o.name.ToLower() == packageName.ToLower()) as GenericField;
+                GenericField pf = cf.GenericFields.FirstOrDefault(o => o.name.ToLower() == packageName.ToLower());
                 if(pf == null || pf.DataValue == null || pf.DataValue.Items == null || pf.DataValue.Items.Length == 0)
                 {
                     // An existing package entry with no value is left in place, and the new
@@ -144,7 +144,7 @@ namespace BelvoRa.Tools
                 {
                     // This assumes the package's first item is a GenericObject. Any other item
                     // type raises a null reference error.
-                    GenericField cff = (pf.DataValue.Items[0] as GenericObject).GenericFields.FirstOrDefault(o => o.name.ToLower() == fieldName.ToLower()) as GenericField;
+                    GenericField cff = (pf.DataValue.Items[0] as GenericObject).GenericFields.FirstOrDefault(o => o.name.ToLower() == fieldName.ToLower());
                     if(cff == null)
                     {
                         (pf.DataValue.Items[0] as GenericObject).GenericFields = (pf.DataValue.Items[0] as GenericObject).GenericFields.Concat((field.DataValue.Items[0] as GenericObject).GenericFields).ToArray();
